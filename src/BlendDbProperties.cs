@@ -7,8 +7,8 @@ public static class BlendDbProperties
     public const string ConnectionStringName = "Blend";
 
     /// <summary>
-    /// Column length limits shared by the mappings; the entities' own MaxLength attributes use
-    /// their own literal sizes.
+    /// Column length limits shared by the entities' MaxLength attributes and the mappings; a column
+    /// of another kind or size keeps its own literal.
     /// </summary>
     public const int MaxLength_Code = 64;
     public const int MaxLength_Name = 512;

@@ -21,13 +21,13 @@ public class BlendBill : FullAuditedEntity<Guid>,IMultiTenant
     /// <summary>
     /// 工程名称
     /// </summary>
-    [MaxLength(512)]
+    [MaxLength(BlendDbProperties.MaxLength_Name)]
     public string? Name { get; set; }
 
     /// <summary>
     /// 单号
     /// </summary>
-    [MaxLength(64)]
+    [MaxLength(BlendDbProperties.MaxLength_Code)]
     public string Code { get; set; }
 
     /// <summary>
@@ -38,7 +38,7 @@ public class BlendBill : FullAuditedEntity<Guid>,IMultiTenant
     /// <summary>
     /// 构件类型编号
     /// </summary>
-    [MaxLength(64)]
+    [MaxLength(BlendDbProperties.MaxLength_Code)]
     public string ComponentCode { get; set; }
 
     /// <summary>
@@ -72,7 +72,7 @@ public class BlendBill : FullAuditedEntity<Guid>,IMultiTenant
     /// <summary>
     /// 备注
     /// </summary>
-    [MaxLength(1024)]
+    [MaxLength(BlendDbProperties.MaxLength_Text)]
     public string? Remark { get; set; }
 
     /// <summary>
@@ -93,7 +93,7 @@ public class BlendBill : FullAuditedEntity<Guid>,IMultiTenant
     /// <summary>
     /// 质量检查备注
     /// </summary>
-    [MaxLength(1024)]
+    [MaxLength(BlendDbProperties.MaxLength_Text)]
     public string? QualityRemark { get; set; }
 
     /// <summary>
@@ -114,6 +114,6 @@ public class BlendBill : FullAuditedEntity<Guid>,IMultiTenant
     /// <summary>
     /// 安全检查备注
     /// </summary>
-    [MaxLength(1024)]
+    [MaxLength(BlendDbProperties.MaxLength_Text)]
     public string? SecurityRemark { get; set; }
 }

@@ -12,7 +12,7 @@ public class BlendClientGroup:FullAuditedEntity<Guid>,IMultiTenant
     /// <summary>
     /// 分组编码
     /// </summary>
-    [MaxLength(64)]
+    [MaxLength(BlendDbProperties.MaxLength_Code)]
     public string Code { get; set; }
 
     /// <summary>

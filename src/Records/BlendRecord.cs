@@ -43,13 +43,13 @@ public class BlendRecord : Entity<Guid>, IMultiTenant
     /// <summary>
     /// 工程名称
     /// </summary>
-    [MaxLength(512)]
+    [MaxLength(BlendDbProperties.MaxLength_Name)]
     public string ProjName { get; set; }
 
     /// <summary>
     /// 记录号
     /// </summary>
-    [MaxLength(64)]
+    [MaxLength(BlendDbProperties.MaxLength_Code)]
     public string Code { get; set; }
 
     /// <summary>
